@@ -615,19 +615,19 @@ namespace taki_rename
             //ハッシュ名変換ラジオボタン
             if (_Form1.RadioButton16.Checked || _Form1.RadioButton28.Checked)
             {
-                // Stays empty unless RadioButton35 is checked and hashing succeeds; in that case
-                // the hash-only mode leaves just the extension.
+                // Stays empty unless hashing succeeds; in that case the hash-only mode leaves just
+                // the extension.
                 string fname4 = "";
 
 
 
 
-                // The file is hashed only when RadioButton35 is checked. MD5 is always computed
-                // first; if RadioButton36 is also checked, the file is read a second time and its
-                // CRC32 text replaces the MD5. Convert.ToString with base 16 drops leading zeros,
-                // so a CRC of 0x0000ABCD becomes abcd rather than eight digits. Read errors are
-                // reported and leave fname4 as it was.
-                if (_Form1.RadioButton35.Checked)
+                // The file is hashed when MD5 (RadioButton35) or CRC (RadioButton36) is checked.
+                // MD5 is always computed first; with RadioButton36 the file is read a second time
+                // and its CRC32 text replaces the MD5. Convert.ToString with base 16 drops leading
+                // zeros, so a CRC of 0x0000ABCD becomes abcd rather than eight digits. Read errors
+                // are reported and leave fname4 as it was.
+                if (_Form1.RadioButton35.Checked || _Form1.RadioButton36.Checked)
                 {
                     try
                     {

@@ -104,9 +104,14 @@ namespace taki_rename.Tests
 
         public static void drop(Form1 form, params string[] paths)
         {
+            begin_drop(form, paths);
+            wait(form);
+        }
+
+        public static void begin_drop(Form1 form, params string[] paths)
+        {
             DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
             typeof(Form).GetMethod("OnDragDrop", hidden).Invoke(form, new object[] { e });
-            wait(form);
         }
 
         public static void click(Form1 form, Button button)
