@@ -50,7 +50,7 @@ namespace taki_rename
                 _Form1.Invoke(new del_without_argument(_Form1.list_box_clear));
             }
 
-            renban_kou2.renban2 = 0; //リネーム時に使う連番数値を初期化
+            renban_kou.renban = 0; //リネーム時に使う連番数値を初期化
 
 
 

@@ -64,10 +64,10 @@ namespace taki_rename
             string h_refile = "";//リネーム後の名前変数
             string onlyfile = "";//ファイル名を格納格納する変数     
             string folder = System.IO.Path.GetDirectoryName(uketori);//大元のフォルダを取得,これに結合していく
-            // Removing the parent text and then every backslash leaves the last segment:
-            // E:\photos\trip gives folder E:\photos, then \trip, then trip.
+            // Removing the parent text and then every backslash and platform separator leaves the
+            // last segment: E:\photos\trip gives folder E:\photos, then \trip, then trip.
             onlyfile = uketori.Replace(folder, "");//ファイルだけのものを取得　例　E:\test3.txtのE:\　をtest3.txtにしている
-            onlyfile = onlyfile.Replace("\\", "");//ファイル名だけなので、\を除外
+            onlyfile = onlyfile.Replace("\\", "").Replace(Path.DirectorySeparatorChar.ToString(), "");//ファイル名だけなので、\と区切り文字を除外
             #endregion
             #region 各種処理
             //②：連番処理

@@ -182,7 +182,7 @@ namespace taki_rename.Tests
                 drop(form, dir + "\\あ.txt");
                 string[] log = File.ReadAllLines("log.txt", sjis);
                 File.Delete("log.txt");
-                Assert.Equal(new[] { dir + "\\あ.txtを" + dir + "\\old_あ.txtにリネーム" }, log);
+                Assert.Equal(new[] { Path.Combine(dir, "あ.txt") + "を" + dir + "\\old_あ.txtにリネーム" }, log);
             });
         }
     }

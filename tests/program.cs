@@ -8,6 +8,7 @@
  */
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -108,8 +109,12 @@ namespace taki_rename.Tests
             wait(form);
         }
 
+        /// <summary>
+        /// Drops the paths as the desktop hands them over, with the platform's separator.
+        /// </summary>
         public static void begin_drop(Form1 form, params string[] paths)
         {
+            paths = paths.Select(p => p.Replace('\\', Path.DirectorySeparatorChar)).ToArray();
             DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
             typeof(Form).GetMethod("OnDragDrop", hidden).Invoke(form, new object[] { e });
         }
