@@ -55,8 +55,8 @@ namespace taki_rename
                     {
                         txt_write("log.txt", Convert.ToString(_Form1.ListBox2.Items[bangou]) + "を" + directory_path + "にリネーム");
                     }
-                    bangou = bangou + 1;
                 }
+                bangou = bangou + 1;
                 if (form1_sub.stop_flag == "stop")
                 {
                     break;
