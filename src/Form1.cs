@@ -1958,7 +1958,12 @@ namespace taki_rename
 
 
 					#region 設定ファイルを読み込む
-					NameValueCollection appSettings = ConfigurationManager.AppSettings;
+					// 書き込みと同じexeの設定ファイルから毎回読む（MonoではRefreshSectionでAppSettingsが更新されないため）
+					NameValueCollection appSettings = new NameValueCollection();
+					foreach (KeyValueConfigurationElement setting in ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings)
+					{
+						appSettings.Add(setting.Key, setting.Value);
+					}
 					bool_to_text bool_data1 = new bool_to_text();
 					// 実際にキーに対して登録されていた値を表示
 					string[] value1 = null;
@@ -2096,8 +2101,8 @@ namespace taki_rename
 
 
 
-					// Modified mode writes only changed entries; refreshing appSettings makes a
-					// later read_config_file see the saved values instead of cached ones.
+					// Modified mode writes only changed entries; read_config_file reads the file
+					// again, so it sees the saved values.
 					config.Save(ConfigurationSaveMode.Modified);
 					ConfigurationManager.RefreshSection("appSettings");
 
