@@ -4,7 +4,8 @@
  * 多機能リネーム君.exe.config is the configuration file. Form1 is shown with its handle and driven as
  * a user would: a drop raises the form's DragDrop event, a click presses the button on its own tab,
  * and both pump the form's messages until the worker thread they started has ended. The settings
- * file and 拡張子.txt are put back after each test, since a test may change them.
+ * file and 拡張子.txt are put back after each test, since a test may change them, and the folders
+ * that a test made are removed.
  */
 using System;
 using System.IO;
@@ -30,6 +31,7 @@ namespace taki_rename.Tests
         public const string config = "多機能リネーム君.exe.config";
         public static readonly Encoding sjis = Encoding.GetEncoding("shift_jis");
         static readonly string dir = AppDomain.CurrentDomain.BaseDirectory;
+        static readonly System.Collections.Generic.List<string> made = new System.Collections.Generic.List<string>();
         const BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Instance;
 
         /// <summary>
@@ -70,6 +72,7 @@ namespace taki_rename.Tests
                 form.Dispose();
                 File.WriteAllBytes(config, saved_config);
                 File.WriteAllBytes("拡張子.txt", saved_ex);
+                made.ForEach(path => Directory.Delete(path, true));
             }
         }
 
@@ -81,6 +84,7 @@ namespace taki_rename.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), "taki_rename_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(path);
+            made.Add(path);
             foreach (string f in files)
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(path, f)));
