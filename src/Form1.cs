@@ -1393,7 +1393,7 @@ namespace taki_rename
 			this.RadioButton1.Size = new System.Drawing.Size(121, 16);
 			this.RadioButton1.TabIndex = 14;
 			this.RadioButton1.TabStop = true;
-			this.RadioButton1.Text = "英文(小文字)+数字";
+			this.RadioButton1.Text = "英文(大文字+小文字)+数字";
 			this.RadioButton1.UseVisualStyleBackColor = true;
 			// 
 			// Label6
@@ -1413,7 +1413,7 @@ namespace taki_rename
 			this.RadioButton2.Size = new System.Drawing.Size(163, 16);
 			this.RadioButton2.TabIndex = 15;
 			this.RadioButton2.TabStop = true;
-			this.RadioButton2.Text = "英文(大文字+小文字)+数字";
+			this.RadioButton2.Text = "英文(小文字)+数字";
 			this.RadioButton2.UseVisualStyleBackColor = true;
 			// 
 			// RadioButton5

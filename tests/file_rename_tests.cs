@@ -40,11 +40,8 @@ namespace taki_rename.Tests
         /// regular expression) and the settings.
         /// </summary>
         [Theory]
-        [InlineData("photo.txt", "[0-9a-zA-Z]{8}\\.txt", "RadioButton4", "RadioButton1")]
-        [InlineData("photo.txt", "[0-9a-z]{6}\\.txt", "RadioButton4", "RadioButton2", "TextBox6=6")]
         [InlineData("photo.txt", "[0-9]{5}\\.txt", "RadioButton4", "RadioButton5", "TextBox6=5")]
         [InlineData("photo.txt", "photo[a-z]{4}\\.txt", "RadioButton13", "RadioButton6", "TextBox6=4")]
-        [InlineData("photo.txt", "photo[A-Z]{3}\\.txt", "RadioButton13", "RadioButton7", "TextBox6=3")]
         [InlineData("IMG_0012.jpg", "0012\\.jpg", "RadioButton8", "TextBox9=^IMG_", "TextBox8=")]
         [InlineData("banana.txt", "bonono\\.txt", "RadioButton15", "TextBox9=a", "TextBox8=o")]
         [InlineData("photo.txt", "1_photo\\.txt", "RadioButton9")]
@@ -79,6 +76,27 @@ namespace taki_rename.Tests
                 drop(form, dir + "\\" + d[0]);
                 Assert.Matches("^" + d[1] + "$", names(dir).Single());
             }, new object[] { file, expected, settings });
+        }
+
+        [Fact]
+        public void random_text_comes_from_the_set_its_label_names()
+        {
+            run((form, _) =>
+            {
+                string dir = folder("a.txt");
+                set(form, "TextBox4=0", "RadioButton4", "TextBox6=20");
+                string[,] sets =
+                {
+                    { "英文(小文字)+数字", "[0-9a-z]" }, { "英文(大文字+小文字)+数字", "[0-9a-zA-Z]" },
+                    { "数字", "[0-9]" }, { "英文(小文字）", "[a-z]" }, { "英文(大文字)", "[A-Z]" },
+                };
+                for (int i = 0; i < sets.GetLength(0); i++)
+                {
+                    form.GroupBox2.Controls.OfType<RadioButton>().Single(r => r.Text == sets[i, 0]).Checked = true;
+                    drop(form, Directory.GetFiles(dir)[0]);
+                    Assert.Matches("^" + sets[i, 1] + "{20}\\.txt$", names(dir).Single());
+                }
+            });
         }
 
         [Theory]
