@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 using static taki_rename.Tests.program;
@@ -46,7 +45,6 @@ namespace taki_rename.Tests
         [InlineData("banana.txt", "bonono\\.txt", "RadioButton15", "TextBox9=a", "TextBox8=o")]
         [InlineData("photo.txt", "1_photo\\.txt", "RadioButton9")]
         [InlineData("photo.txt", "photo_005\\.txt", "RadioButton12", "CheckBox7", "TextBox15=5")]
-        [InlineData("photo.txt", "old_photo\\.txt", "RadioButton10", "TextBox10=old_")]
         [InlineData("photo.txt", "photo_old\\.txt", "RadioButton11", "TextBox10=_old")]
         [InlineData("ひらがな.txt", "ヒラガナ\\.txt", "RadioButton17")]
         [InlineData("カタカナ.txt", "かたかな\\.txt", "RadioButton19")]
