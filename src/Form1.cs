@@ -1707,9 +1707,8 @@ namespace taki_rename
 
 
 		/// <summary>
-		/// Keeps a before/after pair visible in the two lists: an existing entry is selected,
-		/// otherwise the name is appended. FindString matches by prefix and ignores case, so
-		/// "a.txt" also finds "A.TXT.bak".
+		/// Keeps a before/after pair visible in the two lists: an entry equal to the name, case
+		/// included, is selected, otherwise the name is appended.
 		/// </summary>
 		public void list_box(string before_name, string after_name)
 		{
@@ -1720,7 +1719,7 @@ namespace taki_rename
 
 				ListBox1.ClearSelected();
 				int index1 = -1;
-				index1 = ListBox1.FindString(before_name, index1);
+				index1 = ListBox1.Items.IndexOf(before_name);
 				if (index1 != -1)
 				{
 					// Selecting an item raises SelectedIndexChanged, whose handler opens the path
@@ -1735,9 +1734,7 @@ namespace taki_rename
 
 				ListBox2.ClearSelected();
 				int index2 = -1;
-				// The search for after_name starts after index1, the position found for
-				// before_name, so with index1 at -1 it scans from the top.
-				index2 = ListBox2.FindString(after_name, index1);
+				index2 = ListBox2.Items.IndexOf(after_name);
 				if (index2 != -1)
 				{
 					ListBox2.SetSelected(index2, true);
@@ -1996,12 +1993,16 @@ namespace taki_rename
 					value1 = appSettings.GetValues("文字数削除の指定文字数");
 					this.TextBox13.Text = (value1[0].ToString());
 
-					// Only the value 1 selects CRC (RadioButton36); any other number leaves the
-					// current choice, and a non-number makes int.Parse throw into the catch.
+					// The value 1 selects CRC (RadioButton36) and any other number MD5
+					// (RadioButton35); a non-number makes int.Parse throw into the catch.
 					value1 = appSettings.GetValues("ハッシュの設定");
 					if (int.Parse(value1[0].ToString()) == 1)
 					{
 						RadioButton36.Checked = true;
+					}
+					else
+					{
+						RadioButton35.Checked = true;
 					}
 					value1 = appSettings.GetValues("加える文字列");
 					TextBox10.Text = (value1[0].ToString());

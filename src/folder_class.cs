@@ -104,7 +104,14 @@ namespace taki_rename
                 if (Directory.Exists(h))//ディレクトリーをtrue
                 {
                     folder_henkan_class f2 = new folder_henkan_class(_Form1);
-                    f2.folder_henkan(h);//変換するメソッドにfileを渡す
+                    try//変換できないフォルダは報告して次へ
+                    {
+                        f2.folder_henkan(h);//変換するメソッドにfileを渡す
+                    }
+                    catch (System.Exception e)
+                    {
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });//2がログです。
+                    }
                 }
 
 

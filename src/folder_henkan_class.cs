@@ -563,9 +563,8 @@ namespace taki_rename
                     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e3.Message, 2 });
                     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { "文字数削除の指定文字数に数字以外の文字列があると思われます。", 2 });
                 }
-                // Remove(n, Length - n) deletes everything from index n onward, so only the first
-                // n characters are kept: abcdef with n = 2 gives ab.
-                builder.Remove(sakujo_suu, builder.Length - sakujo_suu);
+                // Removes the last n characters: abcdef with n = 2 gives abcd.
+                builder.Remove(builder.Length - sakujo_suu, sakujo_suu);
                 string f = builder.ToString();
                 h_refile = folder + "\\" + f;
             }
@@ -723,7 +722,7 @@ namespace taki_rename
         {
             // The capacity is only a starting size; the loops below decide the real length.
             StringBuilder generatedPassword = new StringBuilder(length);
-            Random rnd = new Random();
+            Random rnd = new Random(Guid.NewGuid().GetHashCode());
 
             // Each checked radio button appends length characters from its own set, so the result
             // holds length characters per checked option. With none checked, or a length of 0, the

@@ -59,7 +59,7 @@ namespace taki_rename
         /// The mode blocks below are tested independently, so if several are checked the last
         /// matching block's change_name wins, and if none matches change_name stays empty. Number
         /// parse failures are reported and fall back to 0, but exceptions from Remove, Regex or
-        /// Base64 decoding are not caught in this method and propagate to the caller.
+        /// Base64 decoding are not caught in this method: main_sub reports them and goes on.
         /// </summary>
         public void henkan(string file_path)
         {
@@ -615,8 +615,7 @@ namespace taki_rename
             //ハッシュ名変換ラジオボタン
             if (_Form1.RadioButton16.Checked || _Form1.RadioButton28.Checked)
             {
-                // Stays empty unless hashing succeeds; in that case the hash-only mode leaves just
-                // the extension.
+                // Stays empty unless hashing succeeds.
                 string fname4 = "";
 
 
@@ -625,8 +624,8 @@ namespace taki_rename
                 // The file is hashed when MD5 (RadioButton35) or CRC (RadioButton36) is checked.
                 // MD5 is always computed first; with RadioButton36 the file is read a second time
                 // and its CRC32 text replaces the MD5. Convert.ToString with base 16 drops leading
-                // zeros, so a CRC of 0x0000ABCD becomes abcd rather than eight digits. Read errors
-                // are reported and leave fname4 as it was.
+                // zeros, so a CRC of 0x0000ABCD becomes abcd rather than eight digits. A read error
+                // is reported and the file keeps its name.
                 if (_Form1.RadioButton35.Checked || _Form1.RadioButton36.Checked)
                 {
                     try
@@ -674,6 +673,7 @@ namespace taki_rename
                     catch (Exception ex)
                     {
                         _Form1.Invoke(new del_mes(_Form1.mes1_kansu), ex.Message, 2);
+                        return;
                     }
 
                 }
@@ -799,6 +799,11 @@ namespace taki_rename
                 // characters such as : or ? can't reach the new name.
                 trance_class t = new trance_class(_Form1);
                 string fname5 = t.jpn_to_eng(fname);
+                //翻訳できなかったときはリネームしない
+                if (string.IsNullOrEmpty(fname5))
+                {
+                    return;
+                }
 
                 kinshi_class kinshi = new kinshi_class();
                 fname5 = kinshi.kinshi_kansu(fname5, fname5);
@@ -809,6 +814,10 @@ namespace taki_rename
             {
                 trance_class t = new trance_class(_Form1);
                 string fname5 = t.eng_to_jpn(fname);
+                if (string.IsNullOrEmpty(fname5))
+                {
+                    return;
+                }
 
                 kinshi_class kinshi = new kinshi_class();
                 fname5 = kinshi.kinshi_kansu(fname5, fname5);
@@ -968,7 +977,7 @@ namespace taki_rename
             // with digits only could give 0391. A negative length makes the StringBuilder
             // constructor throw.
             System.Text.StringBuilder sb = new System.Text.StringBuilder(length);
-            Random random = new Random();
+            Random random = new Random(Guid.NewGuid().GetHashCode());
 
             //英数
             if (_Form1.RadioButton1.Checked)

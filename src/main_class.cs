@@ -22,9 +22,9 @@ namespace taki_rename
             form1_sub2.end_flag = "start";
 
             renban_kou.renban = 1;
-            if(_Form1.TextBox15.Text != null)
+            if(int.TryParse(_Form1.TextBox15.Text, out int shoki))
             {
-            renban_kou.renban = int.Parse(_Form1.TextBox15.Text);
+            renban_kou.renban = shoki;
             renban_kou.renban = renban_kou.renban -1;
             }
 
@@ -63,7 +63,15 @@ namespace taki_rename
                 _Form1.Invoke(new progDelegate(_Form1.prog2), i, 3);
                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), i.ToString(), 7);
                 henkan_class henkan_class1 = new taki_rename.henkan_class(_Form1);
-                henkan_class1.henkan(henkan_files);            
+                //変換できないファイルは報告して次へ
+                try
+                {
+                    henkan_class1.henkan(henkan_files);
+                }
+                catch (Exception ex)
+                {
+                    _Form1.Invoke(new del_mes(_Form1.mes1_kansu), ex.Message, 2);
+                }
             }
             if (_Form1.CheckBox2.Checked == true)
             {

@@ -78,7 +78,7 @@ namespace taki_rename
             }
 
             string return_str = "";
-            return_str = reg_chu_st_class1.reg_chu_kan_st(html2, @"name=.after.>(.+?)</textarea>", html2);
+            return_str = reg_chu_st_class1.reg_chu_kan_st(html2, @"name=.after.>(.+?)</textarea>", return_str);
             if (string.IsNullOrEmpty(return_str))
             {
                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "翻訳文字列を取得できませんでした。", 2);
@@ -145,7 +145,7 @@ namespace taki_rename
             {
                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), ex.Message, 2);
             }
-            return reg_chu_st_class1.reg_chu_kan_st(html2, @"name=.after.>(.+?)</textarea>", html2);
+            return reg_chu_st_class1.reg_chu_kan_st(html2, @"name=.after.>(.+?)</textarea>", "");
         }
         private delegate void del_mes(string mes_del, int select);
     }

@@ -46,6 +46,7 @@ namespace taki_rename.Tests
         [InlineData("photo.txt", "1_photo\\.txt", "RadioButton9")]
         [InlineData("photo.txt", "photo_005\\.txt", "RadioButton12", "CheckBox7", "TextBox15=5")]
         [InlineData("photo.txt", "photo_old\\.txt", "RadioButton11", "TextBox10=_old")]
+        [InlineData("photo.txt", "photo_old\\.txt", "RadioButton11", "TextBox10=_old", "TextBox15=")]
         [InlineData("ひらがな.txt", "ヒラガナ\\.txt", "RadioButton17")]
         [InlineData("カタカナ.txt", "かたかな\\.txt", "RadioButton19")]
         [InlineData("Photo.txt", "PHOTO\\.txt", "RadioButton14")]
@@ -126,6 +127,23 @@ namespace taki_rename.Tests
                 drop(form, dir + "\\b");
                 Assert.Equal(new[] { "001.txt", "002.txt" }, names(dir + "\\a"));
                 Assert.Equal(new[] { "001.txt" }, names(dir + "\\b"));
+            });
+        }
+
+        [Fact]
+        public void a_name_the_mode_cannot_take_is_reported_and_the_pass_goes_on()
+        {
+            run((form, _) =>
+            {
+                // photo is no Base64 text.
+                string dir = folder("photo.txt", "YWJj.txt", "photo\\1", "YWJj\\1");
+                set(form, "TextBox4=0", "RadioButton34");
+                drop(form, dir + "\\photo.txt", dir + "\\YWJj.txt");
+                Assert.Equal(new[] { "abc.txt", "photo.txt" }, names(dir));
+                Assert.Contains("終了しました", form.TextBox2.Text);
+                set(form, "CheckBox6");
+                drop(form, dir + "\\photo", dir + "\\YWJj");
+                Assert.Equal(new[] { "abc", "photo" }, names(dir, true));
             });
         }
 

@@ -60,7 +60,7 @@ namespace taki_rename.Tests
         [InlineData("abc", "YWJj", "RadioButton33")]
         [InlineData("YWJj", "abc", "RadioButton34")]
         [InlineData("001_trip", "_trip", "RadioButton32", "TextBox13=3")]
-        [InlineData("abcdef", "abc", "RadioButton31", "TextBox13=3")]
+        [InlineData("trip_v2x", "trip_", "RadioButton31", "TextBox13=3")]
         public void each_mode_gives_its_name(string name, string expected, params string[] settings)
         {
             run((form, data) =>

@@ -35,12 +35,13 @@ namespace taki_rename.Tests
         {
             run((form, _) =>
             {
-                string dir = folder("a.txt", "b.txt", "c.txt");
+                // a.txt comes after a.txt.bak, whose name it begins with: both are listed.
+                string dir = folder("a.txt.bak", "a.txt", "b.txt", "c.txt");
                 set(form, "TextBox4=0", "RadioButton10", "TextBox10=new_");
-                drop(form, dir + "\\a.txt", dir + "\\b.txt", dir + "\\c.txt");
+                drop(form, dir + "\\a.txt.bak", dir + "\\a.txt", dir + "\\b.txt", dir + "\\c.txt");
                 File.Delete(dir + "\\new_b.txt");
                 click(form, form.Button9);
-                Assert.Equal(new[] { "a.txt", "c.txt" }, names(dir));
+                Assert.Equal(new[] { "a.txt", "a.txt.bak", "c.txt" }, names(dir));
 
                 // Folders, undone from the hold tab.
                 string dirs = folder("x\\1", "y\\1", "z\\1");

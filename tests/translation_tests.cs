@@ -78,14 +78,31 @@ namespace taki_rename.Tests
         }
 
         [Fact]
+        public void a_reply_without_a_translation_renames_nothing()
+        {
+            // .bashrc has no name before its extension, so the reply holds an empty translation.
+            run((form, port) =>
+            {
+                Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
+                string dir = folder(".bashrc");
+                set(form, "TextBox4=0", "RadioButton38");
+                drop(form, dir + "\\.bashrc");
+                Assert.Equal(new[] { ".bashrc" }, names(dir));
+            }, service.port);
+        }
+
+        [Fact]
         public void without_a_token_nothing_is_renamed()
         {
             // Nothing answers on this port, so no page and no token come back.
             run((form, port) =>
             {
                 Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
-                string dir = folder("写真\\a.txt");
-                set(form, "CheckBox6", "RadioButton37");
+                string dir = folder("写真\\a.txt", "猫.txt");
+                set(form, "TextBox4=0", "RadioButton37");
+                drop(form, dir + "\\猫.txt");
+                Assert.Equal(new[] { "猫.txt" }, names(dir));
+                set(form, "CheckBox6");
                 drop(form, dir + "\\写真");
                 Assert.Equal(new[] { "写真" }, names(dir, true));
                 Assert.Contains("tokenが空です。token取得に失敗しました。", form.TextBox2.Text);
