@@ -41,9 +41,23 @@ namespace taki_rename.Tests
         public static void run(test_body body, object data = null)
         {
             AppDomainSetup setup = new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = Path.Combine(dir, config) };
-            AppDomain domain = AppDomain.CreateDomain("多機能リネーム君", null, setup);
-            program p = (program)domain.CreateInstanceAndUnwrap(typeof(program).Assembly.FullName, typeof(program).FullName);
-            string error = p.start(body, data);
+            string error;
+            for (int tries = 1; ; tries++)
+            {
+                AppDomain domain = AppDomain.CreateDomain("多機能リネーム君", null, setup);
+                program p = (program)domain.CreateInstanceAndUnwrap(typeof(program).Assembly.FullName, typeof(program).FullName);
+                try
+                {
+                    error = p.start(body, data);
+                    break;
+                }
+                catch (TypeInitializationException) when (tries < 10)
+                {
+                    // The X display refused the first window of a CI run once. A domain tries to open
+                    // its display only once, so the window is made again in a new one.
+                    Thread.Sleep(1000);
+                }
+            }
             if (error != null)
             {
                 throw new Exception(error);
