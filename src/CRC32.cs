@@ -36,16 +36,11 @@ namespace taki_rename
                 for (int j = 0; j < 8; j++)
                 {
                     // Each entry takes eight shift steps; when the low bit is set, the shifted
-                    // value is XORed with the constant, whose cast to uint keeps only its low 32
-                    // bits.
+                    // value is XORed with the polynomial.
                     if ((nVal & 1) == 0)
                         nVal = (nVal >> 1);
                     else
-                        unchecked
-                        {
-                            // オーバーフローを許可してキャストする
-                            nVal = (uint)((ulong)0xFFFFFFFFEDB88320 ^ (nVal >> 1));
-                        }
+                        nVal = 0xEDB88320 ^ (nVal >> 1);
                 }
                 crcTable[i] = nVal;
             }
@@ -68,10 +63,10 @@ namespace taki_rename
                 // The low byte of the running value XOR the next input byte selects the table
                 // entry; an empty array returns 0, because the initial all-ones value is inverted
                 // back.
-                byte tege = (byte)((nVal & 0xFF) ^ buf[i]);
-                nVal = (uint)((crcTable[tege] ^ (nVal >> 8)) & 0xffffffffL);
+                byte index = (byte)((nVal & 0xFF) ^ buf[i]);
+                nVal = crcTable[index] ^ (nVal >> 8);
             }
-            return (uint)(nVal ^ 0xFFFFFFFFL);
+            return nVal ^ 0xFFFFFFFF;
         }
         #endregion
     }
