@@ -66,8 +66,8 @@ namespace taki_rename
             //除外フォルダにヒットするとスレッドを中止
             if (_Form1.CheckBox5.Checked)
             {
-                Form1 Form1 = new Form1();
-                foreach (string ng_file in Form1.ng_dir)
+                Form1 form1_sub = new Form1();
+                foreach (string ng_file in form1_sub.ng_dir)
                 {
                     // Each exclusion entry is a regular expression matched anywhere in the full
                     // path, ignoring case; e.g. an entry temp matches any path containing \Temp\,
@@ -77,8 +77,8 @@ namespace taki_rename
                         // On the first matching entry the method reports and returns before any
                         // name is built, so the file is neither renamed, listed nor logged.
                         _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "除外フォルダにヒットしたので終了します。", 2);
-                        Form1 Form1_2 = new Form1();
-                        Form1_2.stop_flag = "stop";
+                        Form1 form1_sub2 = new Form1();
+                        form1_sub2.stop_flag = "stop";
                         return;
                     }
                 }

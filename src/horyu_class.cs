@@ -24,11 +24,11 @@ namespace taki_rename
         private delegate void progDelegate(int del1, int del2);
         public void horyu_sub()
         {
-            Form1 Form1 = new Form1();
-            Form1.stop_flag = "start";
+            Form1 form1_sub = new Form1();
+            form1_sub.stop_flag = "start";
 
-            Form1 Form1_2 = new Form1();
-            Form1_2.end_flag = "start";
+            Form1 form1_sub2 = new Form1();
+            form1_sub2.end_flag = "start";
 
 
 
@@ -92,7 +92,7 @@ namespace taki_rename
                 Ct += 1;
 
                 //停止ボタンが押されたらスレッドを中止
-                if (Form1.stop_flag == "stop")
+                if (form1_sub.stop_flag == "stop")
                 {
                     break;
                 }
@@ -100,7 +100,7 @@ namespace taki_rename
 
             }
 
-            Form1_2.end_flag = "end";
+            form1_sub2.end_flag = "end";
             _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "終了しました", 2);
 
         }

@@ -24,11 +24,11 @@ namespace taki_rename
         private delegate void progDelegate(int del1, int del2);
         public void horyu_sub()
         {
-            Form1 Form1 = new Form1();
-            Form1.stop_flag = "start";
+            Form1 form1_sub = new Form1();
+            form1_sub.stop_flag = "start";
 
-            Form1 Form1_2 = new Form1();
-            Form1_2.end_flag = "start";
+            Form1 form1_sub2 = new Form1();
+            form1_sub2.end_flag = "start";
 
             // Advances once per ListBox1 entry, skipped or not, so ListBox2 stays aligned with the
             // sources.
@@ -88,13 +88,13 @@ namespace taki_rename
                 //変換先の配列を進める
                 Ct += 1; //Inc()が大きすぎるので、今回はコレでいく
                 //停止ボタンが押されたらスレッドを中止
-                if (Form1.stop_flag == "stop")
+                if (form1_sub.stop_flag == "stop")
                 {
                     break;
                 }
             }
 
-            Form1_2.end_flag = "end";
+            form1_sub2.end_flag = "end";
 
             _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "終了しました", 2);
         }
