@@ -660,7 +660,7 @@ namespace taki_rename
                             Byte[] buf = System.IO.File.ReadAllBytes(file_path);
 
                             //CRC32で計算し、16進数表記にする。 
-                            String crc32 = Convert.ToString((long)(new CRC32().Calc(buf)), 16);
+                            String crc32 = Convert.ToString(new CRC32().Calc(buf), 16);
 
                             //結果を返す
                             fname4 = crc32;

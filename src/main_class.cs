@@ -44,7 +44,7 @@ namespace taki_rename
                 {
                     folder_get(directory_path);
                 }
-                if (form1_sub.stop_flag  == "stop" || form1_sub.stop_flag == "stop")
+                if (form1_sub.stop_flag == "stop")
                 {
                 break;
                 }

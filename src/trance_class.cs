@@ -59,9 +59,7 @@ namespace taki_rename
 
                 var Response = Request.GetResponse();//サーバーからの応答を受信するためのWebResponseを取得	
                 var stream = Response.GetResponseStream();//Webリソースから応答に関連付けられているストリームを返す
-                System.Text.Encoding htmlreader = null;
-                htmlreader = (Encoding.GetEncoding("UTF-8")); //utf8にして取得
-                StreamReader sr = new StreamReader(stream, htmlreader);
+                StreamReader sr = new StreamReader(stream, utf8); //utf8にして取得
                 html2 = sr.ReadToEnd();
                 sr.Close();
                 stream.Close();
@@ -128,9 +126,7 @@ namespace taki_rename
 
                 var Response = Request.GetResponse();//サーバーからの応答を受信するためのWebResponseを取得	
                 var stream = Response.GetResponseStream();//Webリソースから応答に関連付けられているストリームを返す
-                System.Text.Encoding htmlreader = null;
-                htmlreader = (Encoding.GetEncoding("UTF-8")); //utf8にして取得
-                StreamReader sr = new StreamReader(stream, htmlreader);
+                StreamReader sr = new StreamReader(stream, utf8); //utf8にして取得
                 html2 = sr.ReadToEnd();
                 sr.Close();
                 stream.Close();
